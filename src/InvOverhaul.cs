@@ -37,34 +37,31 @@ namespace InvOverhaul
                 // The original constructor runs first so that these values replace the defaults it
                 // sets.
                 orig.Invoke(self, world, minutes);
+                if (ModManager.MSC && world.game.StoryCharacter == SlugcatStatsName.Sofanthiel)
                 {
-                    if (ModManager.MSC && world.game.StoryCharacter == SlugcatStatsName.Sofanthiel)
+                    if (world.region.name == "GW" || world.region.name == "UW")
                     {
-                        if (world.region.name == "GW" || world.region.name == "UW")
+                        if (!world.game.rainWorld.safariRainDisable)
                         {
-                            if (!world.game.rainWorld.safariRainDisable)
+                            // Random.Range with float bounds returns a float from 4800 to
+                            // 12000; the cast truncates it, so the pre-cycle length is always
+                            // a whole number within that range.
+                            self.maxPreTimer = (int)UnityEngine.Random.Range(4800f, 12000f);
+                            Custom.Log(new string[]
                             {
-                                // Random.Range with float bounds returns a float from 4800 to
-                                // 12000; the cast truncates it, so the pre-cycle length is always
-                                // a whole number within that range.
-                                self.maxPreTimer = (int)UnityEngine.Random.Range(4800f, 12000f);
-                                Custom.Log(new string[]
-                                {
                                 "SUCCESS precycle length is",
                                 self.maxPreTimer.ToString()
-                                });
-                                // Starting preTimer at maxPreTimer makes each cycle begin with the
-                                // full pre-cycle phase rather than an empty one.
-                                self.preTimer = self.maxPreTimer;
-                                self.preCycleRainPulse_WaveA = 0f;
-                                self.preCycleRainPulse_WaveB = 0f;
-                                // 1.57079637 is pi/2, so wave C starts a quarter period ahead of
-                                // waves A and B, which start at zero.
-                                self.preCycleRainPulse_WaveC = 1.57079637f;
-                                world.game.globalRain.preCycleRainPulse_Scale = 1f;
-                            }
+                            });
+                            // Starting preTimer at maxPreTimer makes each cycle begin with the
+                            // full pre-cycle phase rather than an empty one.
+                            self.preTimer = self.maxPreTimer;
+                            self.preCycleRainPulse_WaveA = 0f;
+                            self.preCycleRainPulse_WaveB = 0f;
+                            // 1.57079637 is pi/2, so wave C starts a quarter period ahead of
+                            // waves A and B, which start at zero.
+                            self.preCycleRainPulse_WaveC = 1.57079637f;
+                            world.game.globalRain.preCycleRainPulse_Scale = 1f;
                         }
-
                     }
                 }
             };
