@@ -8,7 +8,6 @@ namespace InvOverhaul
     [BepInPlugin("inv.remastered", "Inv Overhaul", "1.0.0")]
     sealed class InvOverhaul : BaseUnityPlugin
     {
-        public InvOverhaul() { }
         void OnEnable()
         {
             On.LizardAI.ctor += (orig, self, abstractCreature, world) =>
